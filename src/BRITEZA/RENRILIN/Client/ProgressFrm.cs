@@ -34,7 +34,7 @@ namespace BRITEZA.RENRILIN.Client
             this.label1 = new Label();
             this.SuspendLayout();
             this.label1.AutoSize = true;
-            this.label1.Location = new Point(329, 270);
+            this.label1.Location = new Point(170, 120);
             this.label1.Name = "label1";
             this.label1.Size = new Size(41, 12);
             this.label1.TabIndex = 0;

@@ -115,7 +115,7 @@ namespace QUARIMEX.Client.AppShell.Client
 
         private Label formTitle;
 
-        private WebBrowserT webBrowserT1;
+        protected WebBrowserT webBrowserT1;
 
         private void InitializeComponent()
         {

@@ -118,6 +118,7 @@ namespace QUARIMEX.Client.AppShell.Client
                     lblLoginMsg.Text = start;
                     if (start.Equals("complete"))
                     {
+                        timerLoginStart.Enabled = false;
                         loginCompleted = 1;
                         Close();
                     }
@@ -265,6 +266,7 @@ namespace QUARIMEX.Client.AppShell.Client
 
         public void EventLoginHandlerFunc()
         {
+            timerLoginStart.Enabled = true;
             this.loginSuccessHandler();
         }
 

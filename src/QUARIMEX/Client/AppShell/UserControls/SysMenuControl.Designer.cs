@@ -95,6 +95,7 @@ namespace QUARIMEX.Client.AppShell.UserControls
             this.天玑财富网ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.关于大视野决策终端ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.检查更新CtrlUToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.首页CtrlIToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStripT.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -129,6 +130,7 @@ namespace QUARIMEX.Client.AppShell.UserControls
             this.系统SToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.盘后数据下载ToolStripMenuItem,
             this.toolStripSeparator1,
+            this.首页CtrlIToolStripMenuItem,
             this.检查更新CtrlUToolStripMenuItem,
             this.重新初始化数据ToolStripMenuItem,
             this.退出ToolStripMenuItem});
@@ -615,6 +617,15 @@ namespace QUARIMEX.Client.AppShell.UserControls
             this.检查更新CtrlUToolStripMenuItem.Text = "检查更新      Ctrl + U";
             this.检查更新CtrlUToolStripMenuItem.Click += new System.EventHandler(this.检查更新CtrlUToolStripMenuItem_Click);
             // 
+            // 首页CtrlIToolStripMenuItem
+            // 
+            this.首页CtrlIToolStripMenuItem.Name = "首页CtrlIToolStripMenuItem";
+            this.首页CtrlIToolStripMenuItem.ShortcutKeyDisplayString = " ";
+            this.首页CtrlIToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.I)));
+            this.首页CtrlIToolStripMenuItem.Size = new System.Drawing.Size(214, 22);
+            this.首页CtrlIToolStripMenuItem.Text = "首页          Ctrl + I";
+            this.首页CtrlIToolStripMenuItem.Click += new System.EventHandler(this.首页CtrlIToolStripMenuItem_Click);
+            // 
             // SysMenuControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -698,5 +709,6 @@ namespace QUARIMEX.Client.AppShell.UserControls
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator13;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator14;
         private System.Windows.Forms.ToolStripMenuItem 检查更新CtrlUToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 首页CtrlIToolStripMenuItem;
     }
 }

@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using BRITEZA.RENRILIN.Client;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace QUARIMEX.Client.AppShell.Tests
+{
+    /// <summary>
+    /// Starts the stand-in server once, on its own port and data folder, and points the settings
+    /// file's server address at it.
+    /// </summary>
+    public class ServerFixture : IDisposable
+    {
+        public const int Port = 18081;
+        public static readonly string DataDir = Path.Combine(Path.GetTempPath(), "appshell-tests-" + Process.GetCurrentProcess().Id);
+        private readonly HttpListener listener;
+
+        public ServerFixture()
+        {
+            Directory.CreateDirectory(DataDir);
+            File.WriteAllText(Path.Combine(DataDir, "users.txt"), "demo,demo123\n");
+            File.WriteAllText(Path.Combine(DataDir, "version.txt"), "1.7.0\n");
+            File.WriteAllText(Path.Combine(DataDir, "quotes.txt"),
+                "sh000001,上证指数,3250.12,3268.45,215432100,28765432\n" +
+                "sz399001,深证成指,10520.33,10488.71,265431200,35120876\n" +
+                "sz399300,沪深300,3890.50,3890.50,98765400,19876543\n" +
+                "sz399101,中小板指,6710.20,6698.05,45678900,8765432\n" +
+                "sz399006,创业板指,2150.40,2171.93,56789000,9999\n");
+            PluginAssistant.SetCfgValue("server", Helpers.ServerUrl);
+            listener = StubServer.Program.Start(Port, DataDir);
+        }
+
+        public void Dispose()
+        {
+            listener.Close();
+        }
+    }
+
+    [CollectionDefinition("client")]
+    public class ClientCollection : ICollectionFixture<ServerFixture>
+    {
+    }
+
+    public static class Helpers
+    {
+        public const string ServerUrl = "http://127.0.0.1:18081/";
+
+        public static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.FlattenHierarchy)
+                ?.GetValue(target) ?? (T)Find(target.GetType(), name).GetValue(target);
+        }
+
+        private static FieldInfo Find(Type type, string name)
+        {
+            for (; type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null) return field;
+            }
+            throw new MissingFieldException(name);
+        }
+
+        /// <summary>Calls a protected On... method of a control, as a user's input would.</summary>
+        public static void Raise(Control control, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+        }
+
+        public static void Click(Control control)
+        {
+            Raise(control, "OnClick", EventArgs.Empty);
+        }
+
+        public static void MouseUp(Control control)
+        {
+            Raise(control, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+        }
+
+        /// <summary>Pumps the message loop until the condition holds or the time is up.</summary>
+        public static bool Pump(Func<bool> condition, int milliseconds = 5000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition() && watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            return condition();
+        }
+
+        public static List<Form> OpenForms()
+        {
+            return Application.OpenForms.Cast<Form>().ToList();
+        }
+
+        /// <summary>
+        /// Runs the action while closing every message box it opens; returns their texts.
+        /// </summary>
+        public static List<string> AnswerMessageBoxes(Action action)
+        {
+            List<string> texts = new List<string>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in OpenForms().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible))
+                {
+                    texts.Add(Field<string>(form, "msgbox_text"));
+                    form.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+            }
+            return texts;
+        }
+    }
+}
