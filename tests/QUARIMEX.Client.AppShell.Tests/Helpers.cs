@@ -7,6 +7,7 @@ using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using BRITEZA.RENRILIN.Client;
+using QUARIMEX.Client.AppShell.Client;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -103,17 +104,18 @@ namespace QUARIMEX.Client.AppShell.Tests
         }
 
         /// <summary>
-        /// Runs the action while closing every message box it opens; returns their texts.
+        /// Runs the action while closing every visible form that matches (a modal one blocks the
+        /// action until then); returns the forms closed, in order.
         /// </summary>
-        public static List<string> AnswerMessageBoxes(Action action)
+        public static List<Form> CloseWhileRunning(Func<Form, bool> match, Action action)
         {
-            List<string> texts = new List<string>();
+            List<Form> closed = new List<Form>();
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
-                foreach (Form form in OpenForms().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible))
+                foreach (Form form in OpenForms().Where(f => f.Visible && match(f)))
                 {
-                    texts.Add(Field<string>(form, "msgbox_text"));
+                    closed.Add(form);
                     form.Close();
                 }
             };
@@ -126,7 +128,120 @@ namespace QUARIMEX.Client.AppShell.Tests
             {
                 timer.Stop();
             }
-            return texts;
+            return closed;
+        }
+
+        /// <summary>Runs the action, answering its message boxes; returns their texts.</summary>
+        public static List<string> AnswerMessageBoxes(Action action)
+        {
+            return CloseWhileRunning(f => f.GetType().Name == "MessageBoxForm", action)
+                .Select(f => Field<string>(f, "msgbox_text")).ToList();
+        }
+
+        /// <summary>Starts the client as Program.Main does and frees its single-instance mutex.</summary>
+        public static LoginForm StartClient()
+        {
+            LoginForm login = Program.Start(new string[0]);
+            FreeMutex(HeldMutex());
+            return login;
+        }
+
+        public static System.Threading.Mutex HeldMutex()
+        {
+            return (System.Threading.Mutex)typeof(SingleInstance).GetField("mutex", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+        }
+
+        /// <summary>Lets the next start take the single-instance mutex, as an ended copy does.</summary>
+        public static void FreeMutex(System.Threading.Mutex mutex)
+        {
+            mutex.ReleaseMutex();
+            mutex.Close();
+        }
+
+        /// <summary>
+        /// Starts the client and runs the test on its login window; a login window still open at
+        /// the end is let into the main window, and that is closed, so the run goes on.
+        /// </summary>
+        public static void UsingClient(Action<LoginForm> test)
+        {
+            LoginForm login = StartClient();
+            try
+            {
+                test(login);
+            }
+            finally
+            {
+                if (!login.IsDisposed)
+                {
+                    CloseClient(EnterDirectly(login));
+                }
+            }
+        }
+
+        /// <summary>Presses 直接进入 and waits until the main window has loaded.</summary>
+        public static MainForm EnterDirectly(LoginForm login)
+        {
+            MouseUp(login.btnLoginDirectness);
+            return WaitForMainWindow(login);
+        }
+
+        public static MainForm WaitForMainWindow(LoginForm login)
+        {
+            Assert.True(Pump(() => login.IsDisposed));
+            return OpenForms().OfType<MainForm>().Last();
+        }
+
+        /// <summary>Closes the main window, which ends the program's message loop.</summary>
+        public static void CloseClient(MainForm main)
+        {
+            main.Close();
+            Application.DoEvents();
+        }
+    }
+}
+
+namespace QUARIMEX.Client.AppShell.Tests
+{
+    /// <summary>
+    /// Sets an environment variable, and puts the IEXPLORE.EXE stand-in on PATH, until disposed.
+    /// </summary>
+    public sealed class Env : IDisposable
+    {
+        private readonly string name, old, oldPath;
+
+        public Env(string name, string value)
+        {
+            this.name = name;
+            old = Environment.GetEnvironmentVariable(name);
+            oldPath = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable(name, value);
+            string ie = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(Env).Assembly.Location), "../../../../../stubs/ie"));
+            Environment.SetEnvironmentVariable("PATH", ie + ":" + oldPath);
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable(name, old);
+            Environment.SetEnvironmentVariable("PATH", oldPath);
+        }
+    }
+}
+
+namespace QUARIMEX.Client.AppShell.Tests
+{
+    /// <summary>Points the settings file's server address at a port nobody answers, until disposed.</summary>
+    public sealed class ServerStopped : IDisposable
+    {
+        public const string Url = "http://127.0.0.1:1/";
+
+        public ServerStopped()
+        {
+            PluginAssistant.SetCfgValue("server", Url);
+        }
+
+        public void Dispose()
+        {
+            PluginAssistant.SetCfgValue("server", Helpers.ServerUrl);
         }
     }
 }

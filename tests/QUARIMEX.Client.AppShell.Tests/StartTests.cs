@@ -1,4 +1,6 @@
+using System.Diagnostics;
 using System.Threading;
+using System.Threading.Tasks;
 using BRITEZA.RENRILIN.Client;
 using QUARIMEX.Client.AppShell.Client;
 using Xunit;
@@ -13,12 +15,33 @@ namespace QUARIMEX.Client.AppShell.Tests
         public void StartShowsTheLoginWindowAndRefusesASecondCopy()
         {
             LoginForm login = Program.Start(new string[0]);
-            Assert.True(login.Visible);
+            Mutex held = HeldMutex();
             LoginForm second = null;
             var texts = AnswerMessageBoxes(() => second = Program.Start(new string[0]));
+            SingleInstance.ReleaseMutex();
+            FreeMutex(held);
+            CloseClient(EnterDirectly(login));
             Assert.Null(second);
             Assert.Equal(new[] { "程序已经在运行！" }, texts);
-            SingleInstance.ReleaseMutex();
+        }
+
+        [Fact]
+        public void StartWithLogoutWaitsForTheEndingCopyAndShowsTheLoginWindow()
+        {
+            ManualResetEvent taken = new ManualResetEvent(false);
+            Task ending = Task.Run(() =>
+            {
+                Mutex old = new Mutex(true, System.Reflection.Assembly.GetEntryAssembly().FullName + "170");
+                taken.Set();
+                Thread.Sleep(500);
+                FreeMutex(old);
+            });
+            taken.WaitOne();
+            Stopwatch watch = Stopwatch.StartNew();
+            LoginForm login = Program.Start(new[] { "logout" });
+            FreeMutex(HeldMutex());
+            CloseClient(EnterDirectly(login));
+            Assert.True(watch.ElapsedMilliseconds >= 400);
         }
     }
 }

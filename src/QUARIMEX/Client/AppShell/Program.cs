@@ -35,6 +35,7 @@ namespace QUARIMEX.Client.AppShell
                     MessageBox.Show("程序已经在运行！", Config.ApplicationName);
                     return null;
                 }
+                SingleInstance.ReleaseMutex();
                 Thread.Sleep(100);
             }
             LoginForm loginForm = new LoginForm();
