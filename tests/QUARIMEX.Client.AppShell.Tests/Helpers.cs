@@ -175,6 +175,7 @@ namespace QUARIMEX.Client.AppShell.Tests
                 {
                     CloseClient(EnterDirectly(login));
                 }
+                Application.DoEvents();
             }
         }
 

@@ -35,6 +35,11 @@ namespace QUARIMEX.Client.AppShell
         public ModuleView moduleView;
         private BottomMenuControl bottomMenuControl;
 
+        /// <summary>
+        /// 还原时的位置和大小；无边框窗口的最大化即占满屏幕工作区
+        /// </summary>
+        private Rectangle normalBounds;
+
         static MainForm()
         {
             timerVersion.Tick += delegate
@@ -58,7 +63,8 @@ namespace QUARIMEX.Client.AppShell
             buttonBarControls.EventMinHandler += delegate { WindowState = FormWindowState.Minimized; };
             buttonBarControls.EventMaxHandler += delegate
             {
-                WindowState = WindowState == FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized;
+                Rectangle workingArea = Screen.FromControl(this).WorkingArea;
+                Bounds = Bounds == workingArea ? normalBounds : workingArea;
             };
             buttonBarControls.EventCloseHandler += Close;
             bottomMenuControl.EventBarHandler += moduleView.Open;
@@ -159,11 +165,12 @@ namespace QUARIMEX.Client.AppShell
             Controls.Add(moduleView);
             Controls.Add(bottomMenuControl);
             Controls.Add(pelTop);
-            ClientSize = new Size(1024, 700);
+            Rectangle workingArea = Screen.PrimaryScreen.WorkingArea;
+            normalBounds = new Rectangle(workingArea.X + (workingArea.Width - 1024) / 2, workingArea.Y + (workingArea.Height - 700) / 2, 1024, 700);
+            Bounds = workingArea;
             FormBorderStyle = FormBorderStyle.None;
-            StartPosition = FormStartPosition.CenterScreen;
+            StartPosition = FormStartPosition.Manual;
             Text = Config.ApplicationName;
-            WindowState = FormWindowState.Maximized;
             pelTop.ResumeLayout(false);
             ResumeLayout(false);
         }
