@@ -70,6 +70,11 @@ namespace QUARIMEX.Client.AppShell.Tests
             throw new MissingFieldException(name);
         }
 
+        public static string WebBrowserTUrl(Form form)
+        {
+            return Field<AldeNo.WebBrowserT>(form, "webBrowserT1").ResponseUrl;
+        }
+
         /// <summary>Calls a protected On... method of a control, as a user's input would.</summary>
         public static void Raise(Control control, string method, EventArgs e)
         {

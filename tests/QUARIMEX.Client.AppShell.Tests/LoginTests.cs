@@ -127,7 +127,7 @@ namespace QUARIMEX.Client.AppShell.Tests
                 var closed = CloseWhileRunning(f => f is InvokeFormBase && (modal = f.Modal), () => Click(Field<LinkLabel>(login, "linkbtnFindPwd")));
                 Assert.True(modal);
                 Assert.Equal(Config.LoginFormCfgFindPwd, Field<Label>(closed.Single(), "formTitle").Text);
-                Assert.Equal(PublicVar.FindPwdUrl, Field<WebBrowserT>(closed.Single(), "webBrowserT1").ResponseUrl);
+                Assert.Equal(PublicVar.FindPwdUrl, WebBrowserTUrl(closed.Single()));
             });
         }
     }

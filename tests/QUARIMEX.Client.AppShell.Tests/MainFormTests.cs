@@ -14,7 +14,7 @@ namespace QUARIMEX.Client.AppShell.Tests
     [Collection("client")]
     public class MainFormTests
     {
-        public static void ClickMenu(MainForm main, string item)
+        internal static void ClickMenu(MainForm main, string item)
         {
             Field<ToolStripMenuItem>(Field<SysMenuControl>(main, "sysMenuControl"), item).PerformClick();
         }
