@@ -31,11 +31,12 @@ namespace QUARIMEX.Client.AppShell.Tests
                     messages.Add(((Label)s).Text);
                     timerRan |= login.timerLoginStart.Enabled;
                 };
+                int adverts = OpenForms().OfType<AdvertForm>().Count();
                 MainForm main = EnterDirectly(login);
+                Assert.Equal(adverts + 1, OpenForms().OfType<AdvertForm>().Count(f => f.Visible));
                 Assert.Equal(new[] { "正在加载主窗口...", "正在加载首页...", "complete" }, messages);
                 Assert.True(timerRan);
                 Assert.False(login.timerLoginStart.Enabled);
-                Assert.Single(OpenForms().OfType<AdvertForm>(), f => f.Visible);
                 CloseClient(main);
             });
         }

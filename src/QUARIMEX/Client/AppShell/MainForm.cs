@@ -130,7 +130,7 @@ namespace QUARIMEX.Client.AppShell
             base.OnShown(e);
             LoginStart("complete");
             new AdvertForm("风险提示", new Size(334, 162));
-            timerVersion.Interval = 60000;
+            timerVersion.Interval = 1000;
             timerVersion.Enabled = true;
         }
 
