@@ -129,7 +129,7 @@ namespace QUARIMEX.Client.AppShell
         {
             base.OnShown(e);
             LoginStart("complete");
-            new AdvertForm("风险提示", new Size(334, 162));
+            new AdvertForm("风险提示", new Size(334, 162)).Owner = this;
             timerVersion.Interval = 1000;
             timerVersion.Enabled = true;
         }

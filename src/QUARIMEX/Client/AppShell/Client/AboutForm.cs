@@ -37,7 +37,6 @@ namespace QUARIMEX.Client.AppShell.Client
             Controls.Add(btnClose);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = false;
-            ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
             Text = "关于" + Config.ApplicationName;
             Show();

@@ -85,7 +85,7 @@ namespace QUARIMEX.Client.AppShell.Client
                     loginTimer = 0;
                     timerLoginStart.Enabled = false;
                     MessageBox.Show("抱歉！连接网络超时，请重新连接。");
-                    System.Diagnostics.Process.Start(Application.StartupPath + "\\QUARIMEX.Client.AppShell.exe", "logout");
+                    System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, "QUARIMEX.Client.AppShell.exe"), "logout");
                     Environment.Exit(0);
                 };
             timerLoginStart.Interval = 50000;

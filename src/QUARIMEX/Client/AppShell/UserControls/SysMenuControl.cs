@@ -64,7 +64,7 @@ namespace QUARIMEX.Client.AppShell.UserControls
         private void 重新初始化数据ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             //退出单例客户端
-            string filename = Application.StartupPath + "\\" + "QUARIMEX.Client.AppShell.exe";
+            string filename = System.IO.Path.Combine(Application.StartupPath, "QUARIMEX.Client.AppShell.exe");
             // The new process must start before Environment.Exit. Exit ends this process at once,
             // so nothing placed after it would run, and FormClosing handlers are skipped.
             System.Diagnostics.Process.Start(filename, "logout");
