@@ -34,7 +34,7 @@ namespace QUARIMEX.Client.AppShell.Tests
                 "sz399001,深证成指,10520.33,10488.71,265431200,35120876\n" +
                 "sz399300,沪深300,3890.50,3890.50,98765400,19876543\n" +
                 "sz399101,中小板指,6710.20,6698.05,45678900,8765432\n" +
-                "sz399006,创业板指,2150.40,2171.93,56789000,9999\n");
+                "sz399006,创业板指,2150.40,2171.93,56789000,9876543\n");
             PluginAssistant.SetCfgValue("server", Helpers.ServerUrl);
             listener = StubServer.Program.Start(Port, DataDir);
         }
