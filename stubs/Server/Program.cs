@@ -73,8 +73,9 @@ namespace StubServer
             }
             if (path.StartsWith("list=s_"))
             {
-                string[] quote = Quote(dataDir, path.Substring("list=s_".Length));
-                return quote == null ? null : "var hq_str_s_" + quote[0] + "=\"" + string.Join(",", quote.Skip(1)) + "\";\n";
+                string code = path.Substring("list=s_".Length);
+                string[] quote = Quotes(dataDir).FirstOrDefault(q => q[0] == code);
+                return quote == null ? null : "var hq_str_s_" + code + "=\"" + string.Join(",", quote.Skip(1)) + "\";\n";
             }
             if (path == "version")
             {
@@ -83,9 +84,9 @@ namespace StubServer
             if (path == "data")
             {
                 StringBuilder data = new StringBuilder("date,code,name,last,change,change%,volume,turnover\n");
-                foreach (string line in File.ReadAllLines(Path.Combine(dataDir, "quotes.txt")))
+                foreach (string[] quote in Quotes(dataDir))
                 {
-                    data.Append(Query(uri, "date") + "," + string.Join(",", Quote(dataDir, line.Split(',')[0])) + "\n");
+                    data.Append(Query(uri, "date") + "," + string.Join(",", quote) + "\n");
                 }
                 return data.ToString();
             }
@@ -93,24 +94,20 @@ namespace StubServer
         }
 
         /// <summary>
-        /// code, name, last, change, change %, volume, turnover of one line of quotes.txt.
+        /// code, name, last, change, change %, volume, turnover of each line of quotes.txt.
         /// </summary>
-        private static string[] Quote(string dataDir, string code)
+        private static string[][] Quotes(string dataDir)
         {
-            foreach (string line in File.ReadAllLines(Path.Combine(dataDir, "quotes.txt")))
+            return File.ReadAllLines(Path.Combine(dataDir, "quotes.txt")).Select(line =>
             {
                 string[] f = line.Split(',');
-                if (f[0] == code)
-                {
-                    decimal prevClose = decimal.Parse(f[2], CultureInfo.InvariantCulture);
-                    decimal last = decimal.Parse(f[3], CultureInfo.InvariantCulture);
-                    decimal change = last - prevClose;
-                    return new[] { code, f[1], last.ToString("0.00", CultureInfo.InvariantCulture),
-                        change.ToString("0.00", CultureInfo.InvariantCulture),
-                        (change * 100 / prevClose).ToString("0.00", CultureInfo.InvariantCulture), f[4], f[5] };
-                }
-            }
-            return null;
+                decimal prevClose = decimal.Parse(f[2], CultureInfo.InvariantCulture);
+                decimal last = decimal.Parse(f[3], CultureInfo.InvariantCulture);
+                decimal change = last - prevClose;
+                return new[] { f[0], f[1], last.ToString("0.00", CultureInfo.InvariantCulture),
+                    change.ToString("0.00", CultureInfo.InvariantCulture),
+                    (change * 100 / prevClose).ToString("0.00", CultureInfo.InvariantCulture), f[4], f[5] };
+            }).ToArray();
         }
 
         private static string Query(Uri uri, string name)

@@ -56,8 +56,7 @@ namespace QUARIMEX.Client.AppShell.Tests
 
         public static T Field<T>(object target, string name)
         {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.FlattenHierarchy)
-                ?.GetValue(target) ?? (T)Find(target.GetType(), name).GetValue(target);
+            return (T)Find(target.GetType(), name).GetValue(target);
         }
 
         private static FieldInfo Find(Type type, string name)
