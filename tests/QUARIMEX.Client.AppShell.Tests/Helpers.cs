@@ -142,9 +142,14 @@ namespace QUARIMEX.Client.AppShell.Tests
                 .Select(f => Field<string>(f, "msgbox_text")).ToList();
         }
 
-        /// <summary>Starts the client as Program.Main does and frees its single-instance mutex.</summary>
+        /// <summary>
+        /// Starts the client as Program.Main does, without the web windows an earlier run's exit
+        /// closed, and frees its single-instance mutex.
+        /// </summary>
         public static LoginForm StartClient()
         {
+            AldeNo.WebBrowserT.ikmf = null;
+            AldeNo.WebBrowserT.ifbs = null;
             LoginForm login = Program.Start(new string[0]);
             FreeMutex(HeldMutex());
             return login;

@@ -66,8 +66,10 @@ namespace QUARIMEX.Client.AppShell.Tests
             UsingClient(login =>
             {
                 MainForm main = EnterDirectly(login);
+                Click(Field<LinkLabel>(Field<BottomMenuControl>(main, "bottomMenuControl"), "linkInstantMsg"));
                 ClickMenu(main, "退出ToolStripMenuItem");
                 Assert.True(main.IsDisposed);
+                Assert.Empty(OpenForms());
             });
             UsingClient(login =>
             {

@@ -55,7 +55,6 @@ namespace QUARIMEX.Client.AppShell.Tests
             {
                 MainForm main = EnterDirectly(login);
                 WebBrowserT page = main.webBrowserT;
-                WebBrowserT.ikmf = null;
                 page.JsInvokeWin32FormMsg("小字报", 400, 300, ServerUrl + "msg1");
                 InstantMsgForm msg = WebBrowserT.ikmf;
                 AssertWindow(msg, "小字报", new Size(400, 300), ServerUrl + "msg1");
@@ -66,7 +65,6 @@ namespace QUARIMEX.Client.AppShell.Tests
                 Assert.Same(msg, WebBrowserT.ikmf);
                 AssertWindow(msg, "小字报", new Size(400, 300), ServerUrl + "msg2");
 
-                WebBrowserT.ifbs = null;
                 page.JsInvokeWin32FormPX("资讯", 640, 480, ServerUrl + "px1", false, false, true);
                 InvokeFormBasePX px = WebBrowserT.ifbs;
                 AssertWindow(px, "资讯", new Size(640, 480), ServerUrl + "px1");

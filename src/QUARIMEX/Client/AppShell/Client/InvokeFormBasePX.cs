@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace QUARIMEX.Client.AppShell.Client
 {
     /// <summary>
-    /// 可重复使用的网页窗口：关闭时只隐藏，设置 Url 后再次显示
+    /// 可重复使用的网页窗口：用户关闭时只隐藏，设置 Url 后再次显示；程序退出时照常关闭
     /// </summary>
     public class InvokeFormBasePX : InvokeFormBase
     {
@@ -29,7 +29,7 @@ namespace QUARIMEX.Client.AppShell.Client
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             base.OnFormClosing(e);
-            if (!Modal)
+            if (!Modal && e.CloseReason == CloseReason.UserClosing)
             {
                 e.Cancel = true;
                 Hide();
