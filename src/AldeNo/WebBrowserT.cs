@@ -53,9 +53,8 @@ namespace AldeNo
         /// 由用户控件 WebBrowserT 重构的构造函数
         /// </summary>
         /// <param name="url">要访问的URL地址</param>
-        public WebBrowserT(String url)
+        public WebBrowserT(String url) : this()
         {         
-            InitializeComponent();
             ResponseUrl = url;
             this.BringToFront();
             this.webBrowser.Update();

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Drawing;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using CommunalAttribute;
 using GaldaTra.Menu;
@@ -69,25 +70,46 @@ namespace QUARIMEX.Client.AppShell.Tests
             }
         }
 
+        /// <summary>
+        /// The polling runs with cross-thread checks on, keeps the last quotes while a refresh
+        /// waits on a silent server, and stops with the window.
+        /// </summary>
         [Fact]
-        public void AnEmptyOrBrokenAnswerKeepsTheDefaults()
+        public void AnEmptyBrokenOrSilentAnswerKeepsTheDefaultsAndTheLastQuotesStayWhileItIsAwaited()
         {
-            UsingClient(login =>
+            TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
+            silent.Start();
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
             {
-                MainForm main = EnterDirectly(login);
-                BottomMenuControl bar = Field<BottomMenuControl>(main, "bottomMenuControl");
-                string[] addresses = Field<string[]>(bar, "uriItems");
-                addresses[0] = ServerUrl + "version";
-                addresses[1] = ServerUrl + "nothing";
-                Assert.True(Pump(() => Quotes(bar).Count == 5 && Quote(bar, 0, "StockName") == "1.7.0", 25000));
-                foreach (int i in new[] { 0, 1 })
+                UsingClient(login =>
                 {
-                    Assert.Equal("0", Quote(bar, i, "StockCount"));
-                    Assert.Equal("0", Quote(bar, i, "StockPriceBuyCount"));
-                }
-                Assert.True(Pixels(Field<Panel>(bar, "panel1"), Color.FromArgb(3, 200, 3)) > 0);
-                CloseClient(main);
-            });
+                    MainForm main = EnterDirectly(login);
+                    BottomMenuControl bar = Field<BottomMenuControl>(main, "bottomMenuControl");
+                    Assert.True(Pump(() => Quotes(bar).Count == 5, 15000));
+                    string[] addresses = Field<string[]>(bar, "uriItems");
+                    addresses[0] = ServerUrl + "version";
+                    addresses[1] = ServerUrl + "nothing";
+                    addresses[4] = "http://127.0.0.1:" + ((IPEndPoint)silent.LocalEndpoint).Port + "/";
+                    Assert.True(Pump(silent.Pending, 25000), "the polling goes on after a repaint");
+                    Assert.Equal(5, Quotes(bar).Count);
+                    Assert.True(Pump(() => Quote(bar, 0, "StockName") == "1.7.0", 10000));
+                    foreach (int i in new[] { 0, 1, 4 })
+                    {
+                        Assert.Equal("0", Quote(bar, i, "StockCount"));
+                        Assert.Equal("0", Quote(bar, i, "StockPriceBuyCount"));
+                    }
+                    Assert.True(Pixels(Field<Panel>(bar, "panel1"), Color.FromArgb(3, 200, 3)) > 0);
+                    CloseClient(main);
+                    silent.AcceptTcpClient().Close();
+                    Assert.False(Pump(silent.Pending, 14000), "the polling stops with the window");
+                });
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
+                silent.Stop();
+            }
         }
 
         [Fact]

@@ -77,6 +77,7 @@ namespace QUARIMEX.Client.AppShell.Tests
                 Login(login, "demo", "demo123", save: false);
                 CloseClient(WaitForMainWindow(login));
             });
+            Assert.Equal("", PluginAssistant.GetCfgValue("pwd"));
             UsingClient(login =>
             {
                 Assert.Equal("demo", Field<TextBoxT>(login, "tbxUser").Text);

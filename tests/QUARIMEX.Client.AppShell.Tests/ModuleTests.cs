@@ -24,6 +24,10 @@ namespace QUARIMEX.Client.AppShell.Tests
                 Assert.True(main.moduleView.Visible);
                 Assert.Equal("报价", main.moduleView.ModuleName);
                 Assert.Equal(new[] { Pair("0.Category", "Instrument-CNAEquity-1"), Pair("0.ItemFunctionId", "分时") }, main.moduleView.Parameters);
+                ClickMenu(main, "权证ToolStripMenuItem1");
+                Assert.Equal(Pair("0.Category", "Instrument-CNAWarrant-1"), main.moduleView.Parameters[0]);
+                ClickMenu(main, "基金ToolStripMenuItem");
+                Assert.Equal(Pair("0.Category", "Instrument-CNFund-2"), main.moduleView.Parameters[0]);
 
                 ClickMenu(main, "星空图ToolStripMenuItem");
                 Assert.Equal("星空图", main.moduleView.ModuleName);

@@ -222,9 +222,9 @@ namespace GaldaTra.Menu
             panel1.Paint += delegate(object sender, PaintEventArgs e)
             {
                 base.OnPaint(e);
-                // A panel draws only once the list holds its entry. The list is cleared and
-                // refilled on the polling thread, so later panels can be skipped while a refresh
-                // is running.
+                // A panel draws only once the list holds its entry. The polling thread fills a
+                // new list and then puts it in place of the old one, so a refresh never shows a
+                // part-filled list.
                 if (listStock.Count < 1 || listStock == null) return;
                 // With the defaults (_top -2, LocationY 0, top 2), the text baseline offset is 2 +
                 // 0 + 2 = 4. The title is drawn at x = left, the value at left + 30 and the
@@ -351,27 +351,33 @@ namespace GaldaTra.Menu
             DelegateAsyncGetData asyncWorkerMethod = new DelegateAsyncGetData(
                 delegate()
                 {
-                    // This loop never ends. Each pass fetches every quote (up to 3 s timeout
-                    // each), waits 1 s, repaints, then waits 10 s. That is about 11 s per cycle
-                    // plus fetch time.
-                    while (true)
+                    // This loop runs until the control is disposed. Each pass fetches every quote
+                    // (up to 3 s timeout each), waits 1 s, repaints on the control's own thread,
+                    // then waits 10 s. That is about 11 s per cycle plus fetch time.
+                    while (!IsDisposed)
                     {
                         #region 获取数据
                         PartitionMsg();
                         System.Threading.Thread.Sleep(1000);
-                        panel1.Invalidate();
-                        panel2.Invalidate();
-                        panel3.Invalidate();
-                        panel4.Invalidate();
-                        panel5.Invalidate();
+                        if (IsHandleCreated)
+                        {
+                            BeginInvoke(new MethodInvoker(delegate
+                            {
+                                panel1.Invalidate();
+                                panel2.Invalidate();
+                                panel3.Invalidate();
+                                panel4.Invalidate();
+                                panel5.Invalidate();
+                            }));
+                        }
                         System.Threading.Thread.Sleep(10000);
                         #endregion
                     }
                 }
             );
 
-            // BeginInvoke runs the loop on a thread-pool thread. Because the loop never returns,
-            // the callback is never reached.
+            // BeginInvoke runs the loop on a thread-pool thread. The callback, reached once the
+            // control is disposed, does nothing.
             asyncWorkerMethod.BeginInvoke(
                 delegate(IAsyncResult iasync)
                 {
@@ -387,6 +393,7 @@ namespace GaldaTra.Menu
         /// <returns>相应转化成的字符串</returns>
         private string GetMsg(string _uri)
         {
+            System.Net.WebResponse webResponse = null;
             try
             {
                 string uri = _uri;
@@ -394,7 +401,7 @@ namespace GaldaTra.Menu
                 // The timeout is in milliseconds, and a request that times out ends in the catch
                 // below.
                 httpWebRequest.Timeout = 3000;
-                System.Net.WebResponse webResponse = httpWebRequest.GetResponse();
+                webResponse = httpWebRequest.GetResponse();
                 System.Net.HttpWebResponse httpWebResponse = (System.Net.HttpWebResponse)httpWebRequest.GetResponse();
                 // The body is decoded with the system's ANSI code page.
                 System.IO.StreamReader reader = new System.IO.StreamReader(httpWebResponse.GetResponseStream(), System.Text.Encoding.Default);
@@ -410,6 +417,13 @@ namespace GaldaTra.Menu
                 // it as an empty body.
                 return null;
             }
+            finally
+            {
+                if (webResponse != null)
+                {
+                    webResponse.Close();
+                }
+            }
         }
 
         /// <summary>
@@ -418,8 +432,9 @@ namespace GaldaTra.Menu
         private void PartitionMsg()
         {
             // Exactly one entry is added per address, whether parsing succeeds or fails. After the
-            // loop, Count equals uriItems.Length and index i matches uriItems[i].
-            listStock.Clear();
+            // loop, Count equals uriItems.Length and index i matches uriItems[i]; only then does
+            // the new list replace the one the panels draw.
+            List<StockMsg> list = new List<StockMsg>();
             for (int i = 0; i < uriItems.Length; i++)
             {
                 strTemp = GetMsg(uriItems[i]);
@@ -450,16 +465,17 @@ namespace GaldaTra.Menu
                     // and anything after it. For example, 5"; becomes 5. If there is no quote,
                     // LastIndexOf gives -1 and Substring throws.
                     stockMsg.StockPriceBuyCount = stockMsg.StockPriceBuyCount.Substring(0, stockMsg.StockPriceBuyCount.LastIndexOf('"'));
-                    listStock.Add(stockMsg);
+                    list.Add(stockMsg);
                 }
                 catch
                 {
                     // The same partly filled object is added. Fields set before the failure are
                     // kept, and the rest keep their defaults.
-                    listStock.Add(stockMsg);
+                    list.Add(stockMsg);
                 }
 
             }
+            listStock = list;
 
 
 

@@ -125,6 +125,7 @@ namespace GaldaTra.Menu
             {
                 // Each face is a 21x18 window onto the sprite, and the negative offset picks the
                 // cell: minimize hover draws at (0,-34), showing sprite pixels x 0–20, y 34–51.
+                btnMin.BackgroundImage?.Dispose();
                 btnMin.BackgroundImage = new Bitmap(21, 18);
                 Graphics g = Graphics.FromImage(btnMin.BackgroundImage);
                 if (_minimizeButton == ButtonEventType.MouseEnter)
@@ -135,11 +136,13 @@ namespace GaldaTra.Menu
                 {
                     g.DrawImage(_basemap, 0, 0);
                 }
+                g.Dispose();
             }
             if (_maxButton == ButtonEventType.Load || _maxButton == ButtonEventType.MouseLeave
                 || _maxButton == ButtonEventType.MouseEnter)
             {
                 // Maximize uses the sprite column 21 pixels in; close uses the one at 42.
+                btnMax.BackgroundImage?.Dispose();
                 btnMax.BackgroundImage = new Bitmap(21, 18);
                 Graphics g = Graphics.FromImage(btnMax.BackgroundImage);
                 if (_maxButton == ButtonEventType.MouseEnter)
@@ -150,12 +153,14 @@ namespace GaldaTra.Menu
                 {
                     g.DrawImage(_basemap, -21, 0);
                 }
+                g.Dispose();
             }
             // MouseDown and MouseUp, set by the maximize and restore clicks, fall outside these
             // three states, so btnNormal is not repainted for them.
             if (_normalButton == ButtonEventType.Load || _normalButton == ButtonEventType.MouseLeave
                 || _normalButton == ButtonEventType.MouseEnter)
             {
+                btnNormal.BackgroundImage?.Dispose();
                 btnNormal.BackgroundImage = new Bitmap(21, 18);
                 Graphics g = Graphics.FromImage(btnNormal.BackgroundImage);
                 // Restore faces sit 17 pixels below the matching maximize faces in the same
@@ -168,10 +173,12 @@ namespace GaldaTra.Menu
                 {
                     g.DrawImage(_basemap, -21, -17);
                 }
+                g.Dispose();
             }
             if (_closeButton == ButtonEventType.Load || _closeButton == ButtonEventType.MouseLeave
                 || _closeButton == ButtonEventType.MouseEnter)
             {
+                btnClose.BackgroundImage?.Dispose();
                 btnClose.BackgroundImage = new Bitmap(21, 18);
                 Graphics g = Graphics.FromImage(btnClose.BackgroundImage);
                 if (_closeButton == ButtonEventType.MouseEnter)
@@ -182,6 +189,7 @@ namespace GaldaTra.Menu
                 {
                     g.DrawImage(_basemap, -42, 0);
                 }
+                g.Dispose();
             }
         }
     }

@@ -43,6 +43,7 @@ namespace QUARIMEX.Client.AppShell.Client
         public AdvertForm(string title, Size size)
         {
             InitializeComponent();
+            this.ClientSize = size;
             #region 初始化shell关闭按钮
             buttonCloseControl = new ButtonCloseControl("invokebase");
             buttonCloseControl.Name = "buttonCloseControl";

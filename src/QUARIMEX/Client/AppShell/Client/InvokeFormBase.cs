@@ -82,6 +82,7 @@ namespace QUARIMEX.Client.AppShell.Client
             });
             timerShow.Interval = 20;
             timerShow.Enabled = true;
+            this.Opacity = 0;
             webBrowserT1.EventCloseHandler += () =>
             {
                 this.Dispose();

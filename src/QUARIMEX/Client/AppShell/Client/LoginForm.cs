@@ -162,6 +162,7 @@ namespace QUARIMEX.Client.AppShell.Client
             {
                 Environment.Exit(0);
             };
+            Opacity = 0;
             Show();
             btnLogin.Focus();
             timerDisplay.Tick +=
@@ -205,13 +206,14 @@ namespace QUARIMEX.Client.AppShell.Client
                     if (Login(tbxUser.Text, tbxPwd.Text))
                     {
                         PluginAssistant.SetCfgValue("user", tbxUser.Text);
-                        PluginAssistant.SetCfgValue("pwd", CommunalAttribute.AES.Encrypt(tbxPwd.Text));
                         if (cbkSavePwd.Checked)
                         {
+                            PluginAssistant.SetCfgValue("pwd", CommunalAttribute.AES.Encrypt(tbxPwd.Text));
                             PluginAssistant.SetCfgValue("isSave", "true");
                         }
                         else
                         {
+                            PluginAssistant.SetCfgValue("pwd", "");
                             PluginAssistant.SetCfgValue("isSave", "false");
                         }
                         EventLoginHandlerFunc();

@@ -100,7 +100,7 @@ namespace QUARIMEX.Client.AppShell.UserControls
 
         private void 权证ToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            EventClickMenuItemsHandler("报价 0.Category=Instrument-CNAWarrant-2;0.ItemFunctionId=分时");
+            EventClickMenuItemsHandler("报价 0.Category=Instrument-CNAWarrant-1;0.ItemFunctionId=分时");
         }
 
         private void 可转债ToolStripMenuItem1_Click(object sender, EventArgs e)
@@ -145,7 +145,7 @@ namespace QUARIMEX.Client.AppShell.UserControls
 
         private void 基金ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            EventClickMenuItemsHandler("报价 0.Category=Instrument-CNFund-1;0.ItemFunctionId=分时");
+            EventClickMenuItemsHandler("报价 0.Category=Instrument-CNFund-2;0.ItemFunctionId=分时");
         }
 
         private void 权证ToolStripMenuItem_Click(object sender, EventArgs e)
