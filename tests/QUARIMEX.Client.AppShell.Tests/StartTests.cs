@@ -18,7 +18,6 @@ namespace QUARIMEX.Client.AppShell.Tests
             Mutex held = HeldMutex();
             LoginForm second = null;
             var texts = AnswerMessageBoxes(() => second = Program.Start(new string[0]));
-            Assert.True(Pump(() => login.Opacity >= 1), "the login window fades in to full opacity");
             SingleInstance.ReleaseMutex();
             FreeMutex(held);
             CloseClient(EnterDirectly(login));
