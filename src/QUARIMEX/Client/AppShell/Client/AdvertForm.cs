@@ -71,7 +71,7 @@ namespace QUARIMEX.Client.AppShell.Client
             };
             // The close button sits 42 px in from the given width. For example, a width of 334
             // puts it at x = 292.
-            buttonCloseControl.Location = new Point((int)size.Width - 42, 4);
+            buttonCloseControl.Location = new Point(size.Width - 42, 4);
             buttonCloseControl.Parent = Title;
             this.richTextBox1.Click += delegate(object sender, EventArgs e)
             {

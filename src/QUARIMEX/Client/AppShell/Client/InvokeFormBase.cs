@@ -12,16 +12,16 @@ namespace QUARIMEX.Client.AppShell.Client
     {
         [DllImport("user32.dll", EntryPoint = "ReleaseCapture")]
         public static extern bool ReleaseCapture();
-        public const int WM_SYSCOMMAND = 274;
+        public const int WM_SYSCOMMAND = 0x0112;
 
-        public const int SC_MOVE = 61456;
+        public const int SC_MOVE = 0xF010;
 
-        public const int HTCAPTION = 2;
+        public const int HTCAPTION = 0x0002;
 
         [DllImport("user32.dll", EntryPoint = "SendMessage")]
         public static extern bool SendMessage(IntPtr hwnd, int wMsg, int wParam, int lParam);
 
-        public const int WM_NCHITTEST = 132;
+        public const int WM_NCHITTEST = 0x0084;
 
 		public const int HTLEFT = 10;
 		public const int HTRIGHT = 11;

@@ -127,7 +127,7 @@ namespace QUARIMEX.Client.AppShell.Client
                 delegate(object sender, MouseEventArgs e)
                 {
                     ReleaseCapture();
-                    SendMessage(Handle, WM_SYSCOMMAND, 61458, 0);
+                    SendMessage(Handle, WM_SYSCOMMAND, SC_MOVE + HTCAPTION, 0);
                 };
             KeyUp +=
                 delegate(object sender, KeyEventArgs e)
