@@ -125,7 +125,7 @@ namespace QUARIMEX.Client.AppShell.Client
             this.formTitle = new Label();
             this.webBrowserT1 = new WebBrowserT();
             this.Title.SuspendLayout();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.Title.BackgroundImage = (Image)resources.GetObject("Title.BackgroundImage");
             this.Title.Controls.Add(this.formTitle);
             this.Title.Dock = DockStyle.Top;
@@ -148,21 +148,21 @@ namespace QUARIMEX.Client.AppShell.Client
             this.webBrowserT1.ResponseUrl = null;
             this.webBrowserT1.Size = new Size(488, 298);
             this.webBrowserT1.TabIndex = 1;
-            base.AutoScaleDimensions = new SizeF(6f, 12f);
-            base.AutoScaleMode = AutoScaleMode.Font;
+            this.AutoScaleDimensions = new SizeF(6f, 12f);
+            this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.FromArgb(21,27,41);
-            base.ClientSize = new Size(495, 324);
-            base.Controls.Add(this.webBrowserT1);
-            base.Controls.Add(this.Title);
+            this.ClientSize = new Size(495, 324);
+            this.Controls.Add(this.webBrowserT1);
+            this.Controls.Add(this.Title);
             this.DoubleBuffered = true;
-            base.Name = "InvokeFormBase";
-            base.ShowInTaskbar = false;
-            base.StartPosition = FormStartPosition.CenterScreen;
+            this.Name = "InvokeFormBase";
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "InvokeFormBase";
-            base.TopMost = true;
+            this.TopMost = true;
             this.Title.ResumeLayout(false);
             this.Title.PerformLayout();
-            base.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
     }
 }

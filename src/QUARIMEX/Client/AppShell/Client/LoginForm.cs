@@ -69,7 +69,7 @@ namespace QUARIMEX.Client.AppShell.Client
             InitializeComponent();
             if (BaseFormSink.sysVersion < 6)
             {
-                base.FormBorderStyle = FormBorderStyle.None;
+                FormBorderStyle = FormBorderStyle.None;
             }
             Text = Config.ApplicationName;
             lblLoginMsg.Text = null;
