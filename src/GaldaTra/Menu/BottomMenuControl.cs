@@ -389,14 +389,13 @@ namespace GaldaTra.Menu
         /// <summary>
         /// 从指定的Uri止对应服务器相应得
         /// </summary>
-        /// <param name="_uri">Uri地址</param>
+        /// <param name="uri">Uri地址</param>
         /// <returns>相应转化成的字符串</returns>
-        private string GetMsg(string _uri)
+        private string GetMsg(string uri)
         {
             System.Net.WebResponse webResponse = null;
             try
             {
-                string uri = _uri;
                 System.Net.HttpWebRequest httpWebRequest = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(uri);
                 // The timeout is in milliseconds, and a request that times out ends in the catch
                 // below.
@@ -405,7 +404,7 @@ namespace GaldaTra.Menu
                 System.Net.HttpWebResponse httpWebResponse = (System.Net.HttpWebResponse)httpWebRequest.GetResponse();
                 // The body is decoded with the system's ANSI code page.
                 System.IO.StreamReader reader = new System.IO.StreamReader(httpWebResponse.GetResponseStream(), System.Text.Encoding.Default);
-                string myHtml = reader.ReadToEnd().ToString();
+                string myHtml = reader.ReadToEnd();
                 reader.Close();
                 httpWebResponse.Close();
                 webResponse.Close();
