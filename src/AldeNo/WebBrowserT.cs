@@ -143,15 +143,15 @@ namespace AldeNo
 
         public void JsInvokeWin32FormMsg(string title, int width, int height, string url)
         {
-            if (ikmf == null)
+            if (instantMsgForm == null)
             {
                 Size size = new Size(width, height);
-                ikmf = new InstantMsgForm(title, size, url, "tp", false);
+                instantMsgForm = new InstantMsgForm(title, size, url, "tp", false);
 
             }
             else
             {
-                ikmf.Url = url;
+                instantMsgForm.Url = url;
             }
         }
         /// <summary>
@@ -167,21 +167,21 @@ namespace AldeNo
             Size size = new Size(width, height);
                new InvokeFormBase(title, size, url, isTopMost, isShowDialog,isSizeChanged);
         }
-        public static InstantMsgForm ikmf;
+        public static InstantMsgForm instantMsgForm;
 
-        public static InvokeFormBasePX ifbs;
+        public static InvokeFormBasePX invokeFormBasePX;
         public void JsInvokeWin32FormPX(string title, int width, int height, string url, bool isTopMost, bool isShowDialog, bool isSizeChanged)
         {
 
             Size size = new Size(width, height);
-            if (ifbs == null)
+            if (invokeFormBasePX == null)
             {
-                ifbs = new InvokeFormBasePX(title, size, url, isTopMost, isShowDialog, isSizeChanged);
+                invokeFormBasePX = new InvokeFormBasePX(title, size, url, isTopMost, isShowDialog, isSizeChanged);
 
             }
             else
             {
-                ifbs.Url = url;
+                invokeFormBasePX.Url = url;
             }
 
         }
@@ -218,12 +218,12 @@ namespace AldeNo
             switch (str)
             {
                 case "MsgLandmine":
-                    BRITEZA.RENRILIN.Client.Common.SetNewsMineForm bg = new BRITEZA.RENRILIN.Client.Common.SetNewsMineForm();
-                    bg.Show();
+                    BRITEZA.RENRILIN.Client.Common.SetNewsMineForm setNewsMineForm = new BRITEZA.RENRILIN.Client.Common.SetNewsMineForm();
+                    setNewsMineForm.Show();
                     break;
                 case "PriceAdmonition":
-                    BRITEZA.RENRILIN.Client.Common.AlarmSetForm abc = new BRITEZA.RENRILIN.Client.Common.AlarmSetForm();
-                    abc.Show();
+                    BRITEZA.RENRILIN.Client.Common.AlarmSetForm alarmSetForm = new BRITEZA.RENRILIN.Client.Common.AlarmSetForm();
+                    alarmSetForm.Show();
                     break;
             };
 

@@ -121,8 +121,8 @@ namespace QUARIMEX.Client.AppShell.Tests
                 Assert.Equal("分时", main.moduleView.ModuleName);
                 Assert.Equal("SZSE-399001", main.moduleView.Parameters.Single(p => p.Key == "0.StockCode").Value);
                 Click(Field<LinkLabel>(bar, "linkInstantMsg"));
-                Assert.Equal(PublicVar.InstantMsgUrl, WebBrowserTUrl(AldeNo.WebBrowserT.ikmf));
-                Assert.True(AldeNo.WebBrowserT.ikmf.Visible);
+                Assert.Equal(PublicVar.InstantMsgUrl, WebBrowserTUrl(AldeNo.WebBrowserT.instantMsgForm));
+                Assert.True(AldeNo.WebBrowserT.instantMsgForm.Visible);
                 Click(Field<LinkLabel>(bar, "linkOnlineMsg"));
                 InvokeFormBase online = OpenForms().OfType<InvokeFormBase>().Last(f => f.GetType() == typeof(InvokeFormBase));
                 Assert.Equal("在线客服", Field<Label>(online, "formTitle").Text);

@@ -148,8 +148,8 @@ namespace QUARIMEX.Client.AppShell.Tests
         /// </summary>
         public static LoginForm StartClient()
         {
-            AldeNo.WebBrowserT.ikmf = null;
-            AldeNo.WebBrowserT.ifbs = null;
+            AldeNo.WebBrowserT.instantMsgForm = null;
+            AldeNo.WebBrowserT.invokeFormBasePX = null;
             LoginForm login = Program.Start(new string[0]);
             FreeMutex(HeldMutex());
             return login;

@@ -56,20 +56,20 @@ namespace QUARIMEX.Client.AppShell.Tests
                 MainForm main = EnterDirectly(login);
                 WebBrowserT page = main.webBrowserT;
                 page.JsInvokeWin32FormMsg("小字报", 400, 300, ServerUrl + "msg1");
-                InstantMsgForm msg = WebBrowserT.ikmf;
+                InstantMsgForm msg = WebBrowserT.instantMsgForm;
                 AssertWindow(msg, "小字报", new Size(400, 300), ServerUrl + "msg1");
                 Assert.True(msg.TopMost);
                 msg.Close();
                 Assert.False(msg.Visible);
                 page.JsInvokeWin32FormMsg("小字报", 400, 300, ServerUrl + "msg2");
-                Assert.Same(msg, WebBrowserT.ikmf);
+                Assert.Same(msg, WebBrowserT.instantMsgForm);
                 AssertWindow(msg, "小字报", new Size(400, 300), ServerUrl + "msg2");
 
                 page.JsInvokeWin32FormPX("资讯", 640, 480, ServerUrl + "px1", false, false, true);
-                InvokeFormBasePX px = WebBrowserT.ifbs;
+                InvokeFormBasePX px = WebBrowserT.invokeFormBasePX;
                 AssertWindow(px, "资讯", new Size(640, 480), ServerUrl + "px1");
                 page.JsInvokeWin32FormPX("资讯", 640, 480, ServerUrl + "px2", false, false, true);
-                Assert.Same(px, WebBrowserT.ifbs);
+                Assert.Same(px, WebBrowserT.invokeFormBasePX);
                 Assert.Equal(ServerUrl + "px2", WebBrowserTUrl(px));
                 Click(Field<QUARIMEX.Client.AppShell.UserControls.ButtonCloseControl>(px, "buttonCloseControl"));
                 Assert.False(px.Visible);
