@@ -105,15 +105,15 @@ namespace QUARIMEX.Client.AppShell.Tests
                 Assert.StartsWith("技术服务热线", AnswerMessageBoxes(() => ClickMenu(main, "技术服务热线ToolStripMenuItem")).Single());
 
                 ClickMenu(main, "关于大视野决策终端ToolStripMenuItem");
-                AboutForm about = UserControls.SysMenuControl.af;
+                AboutForm about = UserControls.SysMenuControl.aboutForm;
                 Assert.True(about.Visible);
                 Assert.Equal("版本：1.7.0.0", Field<Label>(about, "lblVersion").Text);
                 Assert.Equal(Config.ApplicationName, Field<Label>(about, "lblName").Text);
                 Click(Field<Button>(about, "btnClose"));
                 Assert.True(about.IsDisposed);
                 ClickMenu(main, "关于大视野决策终端ToolStripMenuItem");
-                Assert.True(UserControls.SysMenuControl.af.Visible);
-                UserControls.SysMenuControl.af.Close();
+                Assert.True(UserControls.SysMenuControl.aboutForm.Visible);
+                UserControls.SysMenuControl.aboutForm.Close();
             });
         }
     }

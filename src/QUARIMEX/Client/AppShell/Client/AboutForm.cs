@@ -45,7 +45,7 @@ namespace QUARIMEX.Client.AppShell.Client
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             base.OnFormClosed(e);
-            SysMenuControl.af = null;
+            SysMenuControl.aboutForm = null;
         }
     }
 }

@@ -287,18 +287,19 @@ namespace QUARIMEX.Client.AppShell.UserControls
         private void 关于大视野决策终端ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             //关于大视野决策终端UI
-            if (af == null)
+            if (aboutForm == null)
             {
-                // The form is built only while the static af is null, so later clicks do nothing
-                // here. Because af is static, one instance is shared by every SysMenuControl.
-                af = new AboutForm();
+                // The form is built only while the static aboutForm is null, so later clicks do
+                // nothing here. Because aboutForm is static, one instance is shared by every
+                // SysMenuControl.
+                aboutForm = new AboutForm();
             }
         }
 
         /// <summary>
         /// 关于大视野决策终端界面的静态引用
         /// </summary>
-        public static AboutForm af;
+        public static AboutForm aboutForm;
 
         private void 首页CtrlIToolStripMenuItem_Click(object sender, EventArgs e)
         {
