@@ -27,11 +27,11 @@ namespace QUARIMEX.Client.AppShell.Client
         private DelegateLoginSuccessArgs loginSuccessHandler;
         public Timer timerLoginStart;
         private Timer timerDisplay;
-        private double dbodis;
+        private double display;
         private int loginTimer;
         private bool isLoginInjunctive;
         private int loginCompleted;
-        private int st;
+        private int loginState;
         private IContainer components;
         private ButtonCloseControl buttonCloseControl;
         private Label lblLoginMsg;
@@ -107,7 +107,7 @@ namespace QUARIMEX.Client.AppShell.Client
             btnLoginDirectness.MouseUp +=
                 delegate(object sender, MouseEventArgs e)
                 {
-                    st = 0;
+                    loginState = 0;
                     isLoginInjunctive = true;
                     InjunctiveControls(false);
                     EventLoginHandlerFunc();
@@ -172,7 +172,7 @@ namespace QUARIMEX.Client.AppShell.Client
                     {
                         timerDisplay.Enabled = false;
                     }
-                    Opacity = dbodis += 0.5;
+                    Opacity = display += 0.5;
                 };
             timerDisplay.Interval = 20;
             timerDisplay.Enabled = true;
@@ -189,7 +189,7 @@ namespace QUARIMEX.Client.AppShell.Client
 
         private void Login()
         {
-            st = 0;
+            loginState = 0;
             if (tbxUser.TextLength == 0)
             {
                 lblLoginMsg.Text = "请输入用户名！";
@@ -221,7 +221,7 @@ namespace QUARIMEX.Client.AppShell.Client
                     else
                     {
                         InjunctiveControls(true);
-                        if (st != 1)
+                        if (loginState != 1)
                         {
                             lblLoginMsg.Text = Config.LoginFormCfgLoginStartUserMsgError;
                         }
@@ -238,16 +238,16 @@ namespace QUARIMEX.Client.AppShell.Client
         {
             lblLoginMsg.Text = Config.Login;
             Application.DoEvents();
-            string str = PublicFunc.WebRequestFunc(string.Concat(PublicVar.LoginUrl, "?username=", Uri.EscapeDataString(user), "&password=", Uri.EscapeDataString(pwd)));
-            if (str == null || str == "linkerror")
+            string response = PublicFunc.WebRequestFunc(string.Concat(PublicVar.LoginUrl, "?username=", Uri.EscapeDataString(user), "&password=", Uri.EscapeDataString(pwd)));
+            if (response == null || response == "linkerror")
             {
-                st = 1;
+                loginState = 1;
                 return false;
             }
-            string[] strArrays = null;
+            string[] fields = null;
             try
             {
-                strArrays = str.Split(new char[] { ',' });
+                fields = response.Split(new char[] { ',' });
             }
             catch (Exception exception)
             {
@@ -255,13 +255,13 @@ namespace QUARIMEX.Client.AppShell.Client
                 MessageBox.Show("登陆失败！");
                 return false;
             }
-            if (!strArrays[0].Equals("1"))
+            if (!fields[0].Equals("1"))
             {
                 return false;
             }
             else
             {
-                PublicVar.SafeKey = string.Concat("?sk=", AES.AESToUrlcode(AES.Decrypt(strArrays[1])));
+                PublicVar.SafeKey = string.Concat("?sk=", AES.AESToUrlcode(AES.Decrypt(fields[1])));
                 return true;
             }
         }
