@@ -67,7 +67,7 @@ namespace QUARIMEX.Client.AppShell.Client
             timerLoginStart = new Timer();
             timerDisplay = new Timer();
             InitializeComponent();
-            if (BaseFormSink.sysVersion < 6)
+            if (sysVersion < 6)
             {
                 FormBorderStyle = FormBorderStyle.None;
             }
@@ -238,7 +238,7 @@ namespace QUARIMEX.Client.AppShell.Client
         {
             lblLoginMsg.Text = Config.Login;
             Application.DoEvents();
-            string response = PublicFunc.WebRequestFunc(string.Concat(PublicVar.LoginUrl, "?username=", Uri.EscapeDataString(user), "&password=", Uri.EscapeDataString(pwd)));
+            string response = PublicFunc.WebRequestFunc(PublicVar.LoginUrl + "?username=" + Uri.EscapeDataString(user) + "&password=" + Uri.EscapeDataString(pwd));
             if (response == null || response == "linkerror")
             {
                 loginState = 1;
@@ -261,7 +261,7 @@ namespace QUARIMEX.Client.AppShell.Client
             }
             else
             {
-                PublicVar.SafeKey = string.Concat("?sk=", AES.AESToUrlcode(AES.Decrypt(fields[1])));
+                PublicVar.SafeKey = "?sk=" + AES.AESToUrlcode(AES.Decrypt(fields[1]));
                 return true;
             }
         }
