@@ -12,9 +12,9 @@ namespace GaldaTra.Menu
 
         public event CloseDelegate EventCloseHandler;
 
-        public delegate void MainDelegate();
+        public delegate void MinDelegate();
 
-        public event MainDelegate EventMinHandler;
+        public event MinDelegate EventMinHandler;
 
         public event MaxDelegate EventMaxHandler;
 
