@@ -54,10 +54,10 @@ namespace BRITEZA.RENRILIN.Client
             this.CenterToScreen();
         }
 
-        public void SetProgress(int m)
+        public void SetProgress(int percent)
         {
 
-            this.label1.Text = string.Format("{0}%", m);
+            this.label1.Text = string.Format("{0}%", percent);
 
         }
     }
